@@ -1,0 +1,9 @@
+namespace Lab2_visual.AbstractFactory
+{
+    interface IFactory
+    {
+        IParcel CreateParcel();
+        Mail CreateMaile();
+    }
+
+}

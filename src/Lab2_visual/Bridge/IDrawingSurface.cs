@@ -1,0 +1,11 @@
+using Lab2_visual_visual.Properties;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Lab2_visual.Bridge
+{
+    interface IDrawingSurface
+    {
+        void DrawParcel(IParcel parcel);
+    }
+}

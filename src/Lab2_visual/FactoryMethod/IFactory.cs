@@ -1,0 +1,7 @@
+namespace Lab2_visual.FactoryMethod
+{
+    interface IFactory
+    {
+        IParcel CreateParcel();
+    }
+}

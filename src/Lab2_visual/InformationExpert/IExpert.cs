@@ -1,0 +1,9 @@
+namespace Lab2_visual.InformationExpert
+{
+    public interface IInfExpert
+    {
+        IParcel ObjectForCalculatin { get; set; }
+
+        object Calculating();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Lab2_visual.Sobitie
+{
+    public interface ISostoyanie
+    {
+        void SdelatSostoyanie();
+    } 
+}

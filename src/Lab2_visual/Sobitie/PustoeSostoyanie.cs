@@ -1,0 +1,15 @@
+namespace Lab2_visual.Sobitie
+{
+    class PustoeSostoyanie : ISostoyanie
+    {
+        public PustoeSostoyanie()
+        {
+           
+        }
+
+        public void SdelatSostoyanie()
+        {
+            
+        }
+    }
+}
