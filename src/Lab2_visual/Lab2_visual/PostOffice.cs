@@ -11,8 +11,9 @@ namespace Lab2_visual
         private ObservableCollection<IParcel> _parcels_in_office;
         private VisualPresentation _visual_part;
         private Mediator.Mediator _posrednik;
-        public PostOffice(Brush fill, int left, int top)
+        public PostOffice(Brush fill, int left, int top, Mediator.Mediator posrednik)
         {
+            _posrednik = posrednik;
             _visual_part = new VisualPresentation(fill, left, top);
             _parcels_in_office = new ObservableCollection<IParcel>();
         }

@@ -22,14 +22,19 @@ namespace Lab2_visual.MVC
             _post_offices = new Dictionary<string, PostOffice>(5);
             _colors = new ObservableCollection<string>();
             _views = new List<IView>(2);
-            _post_offices.Add("Red", new PostOffice(Brushes.Red, 100, 100));
+            Mediator.Mediator posrednik = new Mediator.Mediator();
+            _post_offices.Add("Red", new PostOffice(Brushes.Red, 100, 100, posrednik));
             _colors.Add("Red");
-            _post_offices.Add("Black", new PostOffice(Brushes.Black, 500, 100));
+            _post_offices.Add("Black", new PostOffice(Brushes.Black, 500, 100, posrednik));
             _colors.Add("Black");
-            _post_offices.Add("DarkBlue", new PostOffice(Brushes.DarkBlue, 100, 400));
+            _post_offices.Add("DarkBlue", new PostOffice(Brushes.DarkBlue, 100, 400, posrednik));
             _colors.Add("DarkBlue");
-            _post_offices.Add("DarkGreen", new PostOffice(Brushes.DarkGreen, 500, 400));
+            _post_offices.Add("DarkGreen", new PostOffice(Brushes.DarkGreen, 500, 400, posrednik));
             _colors.Add("DarkGreen");
+            foreach (KeyValuePair<string, PostOffice> po in _post_offices)
+            {
+                posrednik.Add(po.Key, po.Value);
+            }
         }
         public void BeginInitView(IView view)
         {
