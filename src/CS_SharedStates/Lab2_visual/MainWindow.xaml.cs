@@ -5,6 +5,7 @@ using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using System.Windows.Shapes;
 
 namespace Lab2_visual
@@ -137,6 +138,14 @@ namespace Lab2_visual
             if(ParcelsLB.Items.Count > 0 && ParcelsLB.SelectedItem != null)
             {
                 _controller.RemoveParcel(_current_PO, (IParcel)ParcelsLB.SelectedItem);
+            }
+        }
+
+        private void ParcelsLB_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            if (ParcelsLB.SelectedItem != null)
+            {
+                new PackParcelVisual((IParcel)ParcelsLB.SelectedItem).Show();
             }
         }
 
