@@ -48,6 +48,16 @@ namespace Lab2_visual.Tests
             Assert.Equal(single.TimeArrival, single.Accept(new VOneParcel()));
             Assert.Throws<NotSupportedException>(() => single.Accept(new VAggregateParcel()));
             Assert.Throws<NotSupportedException>(() => root.Accept(new VOneParcel()));
+
+            var earlier = new ManyParcels(1);
+            earlier.AddChildren(new Parcel(new DateTime(2019, 1, 1), StatusParcel.StatusParcelOnWay, null, null, null));
+            var expert = new LatestTimeArrival { ObjectForCalculatin = root };
+            var visitor = new VAggregateParcel();
+            expert.Calculating();
+            root.Accept(visitor);
+            expert.ObjectForCalculatin = earlier;
+            Assert.Equal(new DateTime(2019, 1, 1), expert.Calculating());
+            Assert.Equal(new DateTime(2019, 1, 1), earlier.Accept(visitor));
         }
 
         [Fact]

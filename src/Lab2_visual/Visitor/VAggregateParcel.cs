@@ -35,6 +35,7 @@ namespace Lab2_visual.Visitor
 
         public override DateTime Visit(ManyParcels aggragate_parcel)
         {
+            _max = DateTime.MinValue;
             return Packing(aggragate_parcel);
         }
     }

@@ -55,6 +55,7 @@ namespace Lab2_visual.InformationExpert
         public object Calculating()
         {
             ManyParcels mpr = null;
+            _max = new DateTime(1000, 1, 1);
 
             if ((mpr = (ObjectForCalculatin as ManyParcels)) != null)
                 return Packing(mpr);
