@@ -1,4 +1,4 @@
-using Lab2_visual_visual.Properties;
+using Lab2_visual.Properties;
 using System.Windows;
 using System.Windows.Controls;
 
