@@ -89,7 +89,7 @@ namespace Lab2_visual.AbstractFactory
             r.Width = 163;
             r.Height = 125;
 
-            return (Shape)r;
+            return r;
         }
         #endregion IParcel Members
 
